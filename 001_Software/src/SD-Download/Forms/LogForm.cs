@@ -7,7 +7,7 @@ namespace SelbeTro
 {
 	public partial class LogForm : Form
 	{
-		string _logPath		= Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "QUATETRO", "DORVIVO-Service");
+		string _logPath		= Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "LUPUS", "DORVIVO-Service");
 		string _filename	= "service.log";
 		
 		public LogForm()

@@ -3,7 +3,7 @@ using System.ServiceModel;
 namespace SelbeTro
 {
     [ServiceContract]
-    public interface IQuatetroServiceController
+    public interface ILupusServiceController
     {
         double Interval
         {
