@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.IO;
 using System.Text.RegularExpressions;
-using LUPUSCONTROLS;
+using LupusControls;
 
 namespace SelbeTro
 {
