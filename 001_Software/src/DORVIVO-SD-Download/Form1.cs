@@ -22,7 +22,7 @@ namespace SelbeTro
         private const string SERVICESTARTHELPER = "DORVIVO-ServiceStarter.exe";
         private const string SERVICELOGFILE = "service.log";
 
-        private string CAMINFOFILE = Application.LocalUserAppDataPath + @"\\" + "caminfo.xml";
+        private string CAMINFOFILE = Path.Combine(Application.LocalUserAppDataPath, "caminfo.xml");
 
         private string LOGPATH = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),
             "LUPUS",
@@ -66,7 +66,7 @@ namespace SelbeTro
                         serviceController = s;
                 }
             }
-            catch(InvalidOperationException)
+            catch(Exception)
             {
                 serviceController = null;
             }
