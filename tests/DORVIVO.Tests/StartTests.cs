@@ -1,4 +1,5 @@
 using System;
+using ApplicationSettingsBase = System.Configuration.ApplicationSettingsBase;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -12,18 +13,24 @@ namespace DORVIVO.Tests
     {
         private class TestService : SDDLService
         {
-            public void Start() { this.OnStart(new string[0]); }
-            public void Stop() { this.OnStop(); }
+            public void StartService() { this.OnStart(new string[0]); }
+            public void StopService() { this.OnStop(); }
         }
 
         private static readonly string ServiceDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "LUPUS", "DORVIVO-Service");
         private static readonly string LogFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "LUPUS", "DORVIVO-Service", "service.log");
 
+        private static ApplicationSettingsBase SettingsWithoutSplash()
+        {
+            ApplicationSettingsBase settings = (ApplicationSettingsBase)typeof(MainForm).Assembly.GetType("SelbeTro.Properties.Settings").GetProperty("Default").GetValue(null);
+            settings["ShowSplashScreen"] = false;
+            return settings;
+        }
+
         [Fact]
         public void MainFormOpensWithoutSavedCameras()
         {
-            object settings = typeof(MainForm).Assembly.GetType("SelbeTro.Properties.Settings").GetProperty("Default").GetValue(null);
-            settings.GetType().GetProperty("ShowSplashScreen").SetValue(settings, false);
+            SettingsWithoutSplash();
             File.Delete(Path.Combine(Application.LocalUserAppDataPath, "caminfo.xml"));
 
             using (MainForm form = new MainForm())
@@ -37,6 +44,22 @@ namespace DORVIVO.Tests
         }
 
         [Fact]
+        public void DownloadFolderIsKeptOnClose()
+        {
+            ApplicationSettingsBase settings = SettingsWithoutSplash();
+            string folder = Path.Combine(Path.GetTempPath(), "Downloads-" + Guid.NewGuid().ToString("N"));
+            using (MainForm form = new MainForm())
+            {
+                form.Show();
+                ((ToolStripTextBox)typeof(MainForm).GetField("toolStripTextBoxDowloadPath", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Text = folder;
+                form.Close();
+            }
+
+            settings.Reload();
+            Assert.Equal(folder, settings["DefaultPath"]);
+        }
+
+        [Fact]
         public void ServiceLoadsConfigurationOnStartAndSavesItOnStop()
         {
             Directory.CreateDirectory(ServiceDir);
@@ -46,13 +69,13 @@ namespace DORVIVO.Tests
             TestService service = new TestService();
             try
             {
-                service.Start();
+                service.StartService();
                 ((System.Timers.Timer)typeof(SDDLService).GetField("timerDownload", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(service)).Stop();
                 Assert.Equal("127.0.0.1:1", Assert.Single(Configuration.CamList).Address);
                 Assert.EndsWith("Dienst erfolgreich gestartet", File.ReadAllLines(LogFile)[File.ReadAllLines(LogFile).Length - 1]);
 
                 Configuration.Interval = 120000;
-                service.Stop();
+                service.StopService();
                 Assert.Contains("interval=\"120000\"", File.ReadAllText(configFile));
                 Assert.EndsWith("Dienst erfolgreich angehalten", File.ReadAllLines(LogFile)[File.ReadAllLines(LogFile).Length - 1]);
             }
