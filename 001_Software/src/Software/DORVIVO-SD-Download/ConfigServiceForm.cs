@@ -28,101 +28,55 @@ namespace SelbeTro
         }
 
         /// <summary>
-        /// Creates a channel factory for the service's configuration endpoint
+        /// Opens a channel to the service's configuration endpoint, hands it to the action and closes it again
         /// </summary>
-        /// <returns></returns>
-        private static ChannelFactory<ILupusServiceController> CreateFactory()
+        /// <param name="action"></param>
+        private static void UseService(Action<ILupusServiceController> action)
         {
-            return new ChannelFactory<ILupusServiceController>(new NetNamedPipeBinding(), new EndpointAddress(ENDPOINT));
-        }
-
-        /// <summary>
-        /// Closes the channel and its factory, aborts them if closing fails
-        /// </summary>
-        /// <param name="factory"></param>
-        /// <param name="channel"></param>
-        private static void CloseFactory(ChannelFactory<ILupusServiceController> factory, ILupusServiceController channel)
-        {
-            ICommunicationObject co = channel as ICommunicationObject;
+            ChannelFactory<ILupusServiceController> factory = new ChannelFactory<ILupusServiceController>(new NetNamedPipeBinding(), new EndpointAddress(ENDPOINT));
             try
             {
-                if (co != null)
-                {
-                    co.Close();
-                }
-                if (factory != null)
-                {
-                    factory.Close();
-                }
+                action(factory.CreateChannel());
+                factory.Close();
             }
             catch (Exception)
             {
-                if (co != null)
-                {
-                    co.Abort();
-                }
-                if (factory != null)
-                {
-                    factory.Abort();
-                }
+                factory.Abort();
+                throw;
             }
         }
 
         /// <summary>
         /// Reads interval and download sources from the service
         /// </summary>
-        private void ReadConfiguration()
+        private void ReadConfiguration(ILupusServiceController channel)
         {
-            ChannelFactory<ILupusServiceController> factory = null;
-            ILupusServiceController channel = null;
-            try
-            {
-                factory = CreateFactory();
-                channel = factory.CreateChannel();
+            decimal minutes = (decimal)(channel.Interval / MS_PER_MINUTE);
+            this.numericUpDownInterval.Value = Math.Max(this.numericUpDownInterval.Minimum, Math.Min(this.numericUpDownInterval.Maximum, Math.Round(minutes)));
 
-                decimal minutes = (decimal)(channel.Interval / MS_PER_MINUTE);
-                this.numericUpDownInterval.Value = Math.Max(this.numericUpDownInterval.Minimum, Math.Min(this.numericUpDownInterval.Maximum, Math.Round(minutes)));
-
-                int count = channel.ListSize;
-                for (int i = 0; i < count; i++)
-                {
-                    CamAddressInfo cai = new CamAddressInfo(channel.GetAddress(i), channel.GetUsername(i), channel.GetPassword(i), channel.GetTargetDirectory(i));
-                    this.listBoxSources.Items.Add(cai);
-                }
-            }
-            finally
+            int count = channel.ListSize;
+            for (int i = 0; i < count; i++)
             {
-                CloseFactory(factory, channel);
+                CamAddressInfo cai = new CamAddressInfo(channel.GetAddress(i), channel.GetUsername(i), channel.GetPassword(i), channel.GetTargetDirectory(i));
+                this.listBoxSources.Items.Add(cai);
             }
         }
 
         /// <summary>
         /// Writes interval and download sources to the service
         /// </summary>
-        private void WriteConfiguration()
+        private void WriteConfiguration(ILupusServiceController channel)
         {
-            ChannelFactory<ILupusServiceController> factory = null;
-            ILupusServiceController channel = null;
-            try
+            channel.ClearCameras();
+            foreach (CamAddressInfo cai in this.listBoxSources.Items)
             {
-                factory = CreateFactory();
-                channel = factory.CreateChannel();
-
-                channel.ClearCameras();
-                foreach (CamAddressInfo cai in this.listBoxSources.Items)
-                {
-                    int index = channel.AddCanera();
-                    channel.SetAddress(index, cai.Address);
-                    channel.SetUsername(index, cai.Username);
-                    channel.SetPassword(index, cai.Password);
-                    channel.SetTargetDirectory(index, cai.TargetDirectory);
-                }
-                channel.Interval = (double)this.numericUpDownInterval.Value * MS_PER_MINUTE;
+                int index = channel.AddCanera();
+                channel.SetAddress(index, cai.Address);
+                channel.SetUsername(index, cai.Username);
+                channel.SetPassword(index, cai.Password);
+                channel.SetTargetDirectory(index, cai.TargetDirectory);
             }
-            finally
-            {
-                CloseFactory(factory, channel);
-            }
+            channel.Interval = (double)this.numericUpDownInterval.Value * MS_PER_MINUTE;
         }
 
         private void ConfigServiceForm_Shown(object sender, EventArgs e)
@@ -136,7 +90,8 @@ namespace SelbeTro
             this.Cursor = Cursors.WaitCursor;
             try
             {
-                this.ReadConfiguration();
+                UseService(this.ReadConfiguration);
+                this.Cursor = Cursors.Default;
             }
             catch (Exception ex)
             {
@@ -144,10 +99,6 @@ namespace SelbeTro
                 MessageBox.Show(this, "Der Dienst " + SERVICENAME + " ist nicht erreichbar.\n\n" + ex.Message, APPNAME, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.DialogResult = DialogResult.Cancel;
                 this.Close();
-            }
-            finally
-            {
-                this.Cursor = Cursors.Default;
             }
         }
 
@@ -200,21 +151,18 @@ namespace SelbeTro
             this.Cursor = Cursors.WaitCursor;
             try
             {
-                this.WriteConfiguration();
+                UseService(this.WriteConfiguration);
                 using (ServiceController sc = new ServiceController(SERVICENAME))
                 {
                     sc.ExecuteCommand(UPDATECONFIG);
                 }
+                this.Cursor = Cursors.Default;
                 this.DialogResult = DialogResult.OK;
             }
             catch (Exception ex)
             {
                 this.Cursor = Cursors.Default;
                 MessageBox.Show(this, ex.Message, APPNAME);
-            }
-            finally
-            {
-                this.Cursor = Cursors.Default;
             }
         }
 
