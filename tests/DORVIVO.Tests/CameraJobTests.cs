@@ -8,6 +8,7 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using BeltaRen;
 using SelbeTro;
@@ -188,6 +189,40 @@ namespace DORVIVO.Tests
             string text = File.ReadAllText(log).Substring(logged);
             Assert.Contains(Stored(target, FILES[1]) + " gespeichert", text);
             Assert.Contains("3 Datei(en) von der SD-Karte geladen", text);
+        }
+
+        [Fact]
+        public void ServiceSkipsATimerRunWhileTheLastOneStillAsksTheCamera()
+        {
+            string log = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "LUPUS", "DORVIVO-Service", "service.log");
+            Directory.CreateDirectory(Path.GetDirectoryName(log));
+            int logged = File.Exists(log) ? File.ReadAllText(log).Length : 0;
+            // a camera that takes the request and keeps the first run waiting for its list of dates
+            TcpListener slowCamera = new TcpListener(IPAddress.Loopback, 0);
+            slowCamera.Start();
+            Configuration.CamList.Add(new BeltaRen.CamAddressInfo("127.0.0.1:" + ((IPEndPoint)slowCamera.LocalEndpoint).Port, USER, PASSWORD, Path.Combine(this.root, "target")));
+            MethodInfo elapsed = typeof(SDDLService).GetMethod("timerDownload_Elapsed", BindingFlags.NonPublic | BindingFlags.Instance);
+            bool skipped;
+            try
+            {
+                using (SDDLService service = new SDDLService())
+                {
+                    Task first = Task.Run(() => elapsed.Invoke(service, new object[] { null, null }));
+                    TcpClient request = slowCamera.AcceptTcpClient();
+                    Task second = Task.Run(() => elapsed.Invoke(service, new object[] { null, null }));
+                    skipped = second.Wait(5000);
+                    request.Close();
+                    slowCamera.Stop();
+                    Task.WaitAll(first, second);
+                }
+            }
+            finally
+            {
+                Configuration.CamList.Clear();
+            }
+
+            Assert.True(skipped);
+            Assert.Contains("Synchronisation läuft", File.ReadAllText(log).Substring(logged));
         }
     }
 }

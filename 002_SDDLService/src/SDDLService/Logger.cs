@@ -87,15 +87,19 @@ namespace BeltaRen
         }
 
         /// <summary>
-        /// Write string to log, whether file exists or not. Open and close stream for each message to avoid access problems
+        /// Write string to log, whether file exists or not. Open and close stream for each message to avoid access problems.
+        /// One thread at a time, so the timer thread and another thread do not open the file together.
         /// </summary>
         /// <param name="message"></param>
         public static void Write(string message)
         {
-            TextWriter st = new StreamWriter(Instance._destination, true);
-            string time = System.DateTime.Now.ToLocalTime().ToString();
-            st.WriteLine(time + " | " + message);
-            st.Close();
+            lock (Instance)
+            {
+                TextWriter st = new StreamWriter(Instance._destination, true);
+                string time = System.DateTime.Now.ToLocalTime().ToString();
+                st.WriteLine(time + " | " + message);
+                st.Close();
+            }
         }
     }
 }

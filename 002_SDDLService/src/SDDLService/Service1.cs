@@ -120,6 +120,7 @@ namespace BeltaRen
         /// </summary>
         protected override void OnStop()
         {
+            timerDownload.Enabled = false;
             host.Close();
             try
             {
@@ -174,18 +175,26 @@ namespace BeltaRen
 
             if (!_downloading)
             {
-                Logger.Write("Peroidische Synchronisation gestartet");
-                for (int index = 0; index < Configuration.CamList.Count; ++index)
+                _downloading = true; // Lock
+                try
                 {
-                    Logger.Write("Synchronisiere Kamera "+index);
-                    string[] dates = GetImageList(index);
-                    List<string> files = new List<string>(GetFileList(index, dates));
-                    if (files.Count > 0)
-                    { 
-                        DownloadFiles(index, files); 
+                    Logger.Write("Peroidische Synchronisation gestartet");
+                    for (int index = 0; index < Configuration.CamList.Count; ++index)
+                    {
+                        Logger.Write("Synchronisiere Kamera "+index);
+                        string[] dates = GetImageList(index);
+                        List<string> files = new List<string>(GetFileList(index, dates));
+                        if (files.Count > 0)
+                        { 
+                            DownloadFiles(index, files); 
+                        }
                     }
+                    Logger.Write("Peroidische Synchronisation beendet");
                 }
-                Logger.Write("Peroidische Synchronisation beendet");
+                finally
+                {
+                    _downloading = false; // Unlock
+                }
             }
             else
             {
@@ -200,11 +209,11 @@ namespace BeltaRen
             string loadcam_string = "http://" + Configuration.CamList[index].Address + "/GetName.cgi";
             HttpWebRequest req = (HttpWebRequest)WebRequest.Create(loadcam_string);
             req.Method = "GET";
-            Stream strm = req.GetResponse().GetResponseStream();
-            StreamReader rdr = new StreamReader(strm);
-            cam = rdr.ReadToEnd();
-            strm.Close();
-            rdr.Close();
+            using (Stream strm = req.GetResponse().GetResponseStream())
+            using (StreamReader rdr = new StreamReader(strm))
+            {
+                cam = rdr.ReadToEnd();
+            }
             int tmp = cam.IndexOf('=')+ 1;
             int end = cam.LastIndexOf('<');
             cam = cam.Substring(tmp, end - tmp);
@@ -221,11 +230,11 @@ namespace BeltaRen
                 HttpWebRequest req = (HttpWebRequest)WebRequest.Create(command);
                 req.Method = "GET";
                 req.Credentials = new NetworkCredential(Configuration.CamList[index].Username, Configuration.CamList[index].Password);
-                Stream strm = req.GetResponse().GetResponseStream();
-                StreamReader rdr = new StreamReader(strm);
-                imagelist = rdr.ReadToEnd();
-                strm.Close();
-                rdr.Close();
+                using (Stream strm = req.GetResponse().GetResponseStream())
+                using (StreamReader rdr = new StreamReader(strm))
+                {
+                    imagelist = rdr.ReadToEnd();
+                }
             }
             catch (Exception err)
             {
@@ -251,15 +260,15 @@ namespace BeltaRen
                     HttpWebRequest req = (HttpWebRequest)WebRequest.Create(command);
                     req.Method = "GET";
                     req.Credentials = cred;
-                    Stream strm = req.GetResponse().GetResponseStream();
-                    StreamReader rdr = new StreamReader(strm);
-                    files = rdr.ReadToEnd();
-                    strm.Close();
-                    rdr.Close();
+                    using (Stream strm = req.GetResponse().GetResponseStream())
+                    using (StreamReader rdr = new StreamReader(strm))
+                    {
+                        files = rdr.ReadToEnd();
+                    }
                 }
                 catch (Exception e)
                 {
-                    files = e.Message + "\n" + command;
+                    Logger.Write(e.Message + " " + command);
                 }
                 foreach (Match m in _reg.Matches(files))
                 {
@@ -276,7 +285,6 @@ namespace BeltaRen
         /// <param name="files"></param>
         private void DownloadFiles( int index, List<string> files )
         {
-            _downloading = true; // Lock
             string camname = "";
             try
             {
@@ -285,8 +293,7 @@ namespace BeltaRen
             catch (Exception e)
             {
                 Logger.Write(e.Message);
-                _downloading = false;
-                return; // Unlock anywhere
+                return;
             }
             WebClient client = new WebClient();
             client.Credentials = new NetworkCredential(Configuration.CamList[index].Username, Configuration.CamList[index].Password);
@@ -306,6 +313,11 @@ namespace BeltaRen
                     {
                         //teste, ob datei bereits örtlich vorhanden
                         filename = filename.Replace(".avi", "-"+camname+".avi");
+                        // Eintrag und Kameraname dürfen den Datumsordner nicht verlassen
+                        if (Path.GetFileName(filename) != filename)
+                        {
+                            throw new IOException(filename + " ist kein gültiger Dateiname");
+                        }
                         string path = Path.Combine(Configuration.CamList[index].TargetDirectory, date, filename);
                         if (!File.Exists(path))
                         {
@@ -325,7 +337,6 @@ namespace BeltaRen
             {
                 Logger.Write(newentries + " Datei(en) von der SD-Karte geladen");
             }
-            _downloading = false;
         }
 #endregion
 
