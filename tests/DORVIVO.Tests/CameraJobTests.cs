@@ -133,18 +133,29 @@ namespace DORVIVO.Tests
             Assert.Equal("avi/20240102/101010m.avi<br>", CamConnector.GetFileList("20240102"));
         }
 
-        [Fact]
-        public void DownloadStoresRecordingsByDateWithCameraName()
+        /// <summary>
+        /// Runs the download dialog over the urls until it is done; returns how many message boxes it showed (each one closed)
+        /// </summary>
+        private int Download(List<string> urls, string folder)
         {
-            this.SelectCamera();
-            string folder = Path.Combine(this.root, "download");
-            List<string> urls = FILES.Select(f => "http://" + this.address + "/avi/" + f).ToList();
+            int messages = 0;
             SynchronizationContext old = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             try
             {
+                using (System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer())
                 using (DownloadAllForm form = new DownloadAllForm(urls, folder))
                 {
+                    closer.Interval = 100;
+                    closer.Tick += delegate
+                    {
+                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                        {
+                            messages++;
+                            box.Close();
+                        }
+                    };
+                    closer.Start();
                     form.Show();
                     Control count = form.Controls.Find("labelFileCount", true)[0];
                     for (DateTime until = DateTime.Now.AddSeconds(30); count.Text != "0 Dateien" && DateTime.Now < until; Thread.Sleep(10))
@@ -156,8 +167,32 @@ namespace DORVIVO.Tests
             {
                 SynchronizationContext.SetSynchronizationContext(old);
             }
+            return messages;
+        }
+
+        [Fact]
+        public void DownloadStoresRecordingsByDateWithCameraName()
+        {
+            this.SelectCamera();
+            string folder = Path.Combine(this.root, "download");
+            List<string> urls = FILES.Select(f => "http://" + this.address + "/avi/" + f).ToList();
+            Assert.Equal(0, this.Download(urls, folder));
             foreach (string file in FILES)
                 Assert.Equal(Bytes(file), File.ReadAllBytes(Stored(folder, file)));
+        }
+
+        [Fact]
+        public void DownloadTellsOfARecordingTheCameraNoLongerHasAndGoesOn()
+        {
+            this.SelectCamera();
+            string folder = Path.Combine(this.root, "download");
+            const string GONE = "20240101/235959m.avi";
+            List<string> urls = new[] { FILES[0], GONE, FILES[3] }.Select(f => "http://" + this.address + "/avi/" + f).ToList();
+
+            Assert.Equal(1, this.Download(urls, folder));
+            Assert.False(File.Exists(Stored(folder, GONE)));
+            Assert.Equal(Bytes(FILES[0]), File.ReadAllBytes(Stored(folder, FILES[0])));
+            Assert.Equal(Bytes(FILES[3]), File.ReadAllBytes(Stored(folder, FILES[3])));
         }
 
         [Fact]

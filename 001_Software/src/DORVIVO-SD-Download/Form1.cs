@@ -231,7 +231,8 @@ namespace SelbeTro
             // Download files
             try
             {
-                new DownloadAllForm(list, dir).ShowDialog(this);
+                using (DownloadAllForm downloadAllForm = new DownloadAllForm(list, dir))
+                    downloadAllForm.ShowDialog(this);
             }
             catch (Exception ex)
             {
@@ -265,6 +266,8 @@ namespace SelbeTro
                     // Parse all file URLs
                     foreach (Match matchLine in LINE_REGEX.Matches(html))
                     {
+                        if (matchLine.Value == "Time Error<br>")
+                            continue;
                         list.Add(@"http://" + CamConnector.SelectedCI.Address + @"/" + matchLine.Value.Remove(matchLine.Value.Length - 4, 4));
                     }
                 }
@@ -300,7 +303,8 @@ namespace SelbeTro
             // Download files
             try
             {
-                new DownloadAllForm(list, dir).ShowDialog(this);
+                using (DownloadAllForm downloadAllForm = new DownloadAllForm(list, dir))
+                    downloadAllForm.ShowDialog(this);
             }
             catch (Exception ex)
             {
@@ -405,8 +409,8 @@ namespace SelbeTro
                 {
                     string serviceStarter = Path.Combine(Application.StartupPath, SERVICESTARTHELPER);
                     ProcessStartInfo psi = new ProcessStartInfo(serviceStarter, @"--start");
-                    Process p = Process.Start(psi);
-                    p.WaitForExit();
+                    using (Process p = Process.Start(psi))
+                        p.WaitForExit();
                 }
                 
             }
@@ -433,8 +437,8 @@ namespace SelbeTro
                 {
                     string serviceStarter = Path.Combine(Application.StartupPath, SERVICESTARTHELPER);
                     ProcessStartInfo psi = new ProcessStartInfo(serviceStarter, @"--stop");
-                    Process p = Process.Start(psi);
-                    p.WaitForExit();
+                    using (Process p = Process.Start(psi))
+                        p.WaitForExit();
                 }
             }
             catch (Exception ex) 
@@ -534,6 +538,15 @@ namespace SelbeTro
             string dir = "";
             if (Settings.Default.UseDefaultPath)
             {
+                if (!Directory.Exists(Settings.Default.DefaultPath))
+                {
+                    MessageBox.Show("Zielverzeichnis existiert nicht!\n" +
+                        "Bitte wählen Sie ein existierendes Verzeichnis.",
+                        APPNAME,
+                        MessageBoxButtons.OK,
+                        MessageBoxIcon.Hand);
+                    return;
+                }
                 dir = Settings.Default.DefaultPath;
             }
             else
@@ -547,7 +560,8 @@ namespace SelbeTro
             // Download files
             try
             {
-                new DownloadAllForm(list, dir).ShowDialog(this);
+                using (DownloadAllForm downloadAllForm = new DownloadAllForm(list, dir))
+                    downloadAllForm.ShowDialog(this);
             }
             catch (Exception ex)
             {

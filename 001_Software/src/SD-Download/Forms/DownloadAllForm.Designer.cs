@@ -26,6 +26,7 @@ namespace SelbeTro
 				if (components != null) {
 					components.Dispose();
 				}
+				webClient.Dispose();
 			}
 			base.Dispose(disposing);
 		}

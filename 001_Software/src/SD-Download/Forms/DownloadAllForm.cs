@@ -58,6 +58,13 @@ namespace SelbeTro
 				string date				= DATE_REGEX.Match(filelist[0]).ToString().Substring(1,8);
 				// rename file
 				destFilename 			= destFilename.Replace(".avi", "-"+ CamConnector.SelectedCI.Name + ".avi");
+				// Entry and camera name must not leave the date folder
+				if (Path.GetFileName(destFilename) != destFilename)
+				{
+					MessageBox.Show("Ungültiger Dateiname\n" + destFilename);
+					Completed(webClient, new AsyncCompletedEventArgs(null, false, null));
+					return;
+				}
 				// Set target filename
 				string fullDestFilename = Path.Combine(destPath, date, destFilename);
 				// Create subfolder
@@ -77,15 +84,17 @@ namespace SelbeTro
 		{
 			try
 			{
-				webClient.DownloadFileAsync(new Uri(url), destfilename);
+				webClient.DownloadFileAsync(new Uri(url), destfilename, destfilename);
 			}
 			catch (WebException e)
 			{
 				MessageBox.Show(e.Message);
+				Completed(webClient, new AsyncCompletedEventArgs(null, false, destfilename));
 			}
 			catch (InvalidOperationException e)
 			{
 				MessageBox.Show("Fehler beim schreiben\n" + e.Message);
+				Completed(webClient, new AsyncCompletedEventArgs(null, false, destfilename));
 			}
 		}
 		
@@ -98,6 +107,15 @@ namespace SelbeTro
 		
 		void Completed(object sender, AsyncCompletedEventArgs e)
 		{
+			// A failed or cancelled download leaves no file behind
+			if (e.Error != null || e.Cancelled)
+			{
+				File.Delete((string)e.UserState);
+			}
+			if (e.Error != null && !e.Cancelled)
+			{
+				MessageBox.Show("Fehler beim Herunterladen\n" + e.Error.Message);
+			}
 			progressBarAll.PerformStep();
 			// Remove first item
 			filelist.RemoveAt(0);

@@ -17,7 +17,7 @@ namespace SelbeTro
 		void fileSystemWatcher1_Changed(object sender, FileSystemEventArgs e)
 		{
 			listBox1.Items.Clear();
-			List<string> list = new List<string>(File.ReadAllLines(Path.Combine(_logPath, _filename)));
+			List<string> list = ReadLog();
 			for (int i =  list.Count - 1; i >= 0; i--)
 			{
 				listBox1.Items.Add(list[i]);
@@ -36,11 +36,25 @@ namespace SelbeTro
 			fileSystemWatcher1.Path 	= _logPath;
 			fileSystemWatcher1.Filter 	= _filename;
 			
-			List<string> list = new List<string>(File.ReadAllLines(Path.Combine(_logPath, _filename)));
+			List<string> list = ReadLog();
 			for (int i =  list.Count - 1; i >= 0; i--)
 			{
 				listBox1.Items.Add(list[i]);
 			}
+		}
+		
+		// Liest das Log auch, während der Dienst es zum Schreiben geöffnet hat
+		List<string> ReadLog()
+		{
+			List<string> list = new List<string>();
+			using (StreamReader reader = new StreamReader(new FileStream(Path.Combine(_logPath, _filename), FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+			{
+				while (!reader.EndOfStream)
+				{
+					list.Add(reader.ReadLine());
+				}
+			}
+			return list;
 		}
 	}
 }

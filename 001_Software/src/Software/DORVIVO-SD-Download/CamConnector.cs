@@ -61,8 +61,8 @@ namespace SelbeTro
         {
             wcto = new WebClientTimeOut(TIMEOUT);
             NetworkCredential nc = new NetworkCredential();
-            nc.UserName = SelectedCI.Username;
-            nc.Password = SelectedCI.Password;
+            nc.UserName = _caminfolist[_caminfoindex].Username;
+            nc.Password = _caminfolist[_caminfoindex].Password;
             wcto.Credentials = nc;
             wcto.CachePolicy = new System.Net.Cache.RequestCachePolicy(System.Net.Cache.RequestCacheLevel.NoCacheNoStore);
 
@@ -81,6 +81,7 @@ namespace SelbeTro
             }
             catch (Exception exc) {
                 System.Console.WriteLine(exc.StackTrace);
+                return false;
             }
             return true;
         }
@@ -141,11 +142,12 @@ namespace SelbeTro
         public static string GetCamName(string address)
         {
             wcto = new WebClientTimeOut(TIMEOUT);
-            Stream ns = wcto.OpenRead("Http://" + address + "/GetName.cgi");
-            StreamReader sr = new StreamReader(ns);
-            string str = sr.ReadToEnd();
-            ns.Close();
-            sr.Close();
+            string str = "";
+            using (Stream ns = wcto.OpenRead("Http://" + address + "/GetName.cgi"))
+            using (StreamReader sr = new StreamReader(ns))
+            {
+                str = sr.ReadToEnd();
+            }
 
             int Begin = str.IndexOf('=') + 1;
             int End = str.LastIndexOf('<');
@@ -157,11 +159,12 @@ namespace SelbeTro
         public static string GetCamVersion(string address)
         {
             wcto = new WebClientTimeOut(TIMEOUT);
-            Stream ns = wcto.OpenRead("Http://" + address + "/GetVer.cgi");
-            StreamReader sr = new StreamReader(ns);
-            string str = sr.ReadToEnd();
-            ns.Close();
-            sr.Close();
+            string str = "";
+            using (Stream ns = wcto.OpenRead("Http://" + address + "/GetVer.cgi"))
+            using (StreamReader sr = new StreamReader(ns))
+            {
+                str = sr.ReadToEnd();
+            }
 
             return str;
         }
@@ -182,11 +185,11 @@ namespace SelbeTro
         {
             string str = "";
 
-            Stream ns = GetConnection("/GetPlayBack.cgi?Show=Date");
-            StreamReader sr = new StreamReader(ns);
-            str = sr.ReadToEnd();
-            ns.Close();
-            sr.Close();
+            using (Stream ns = GetConnection("/GetPlayBack.cgi?Show=Date"))
+            using (StreamReader sr = new StreamReader(ns))
+            {
+                str = sr.ReadToEnd();
+            }
 
             return str;
         }
@@ -196,11 +199,11 @@ namespace SelbeTro
         {
             string str = "";
 
-            Stream ns = GetConnection("/GetPlayBack.cgi?Time=" + date);
-            StreamReader sr = new StreamReader(ns);
-            str = sr.ReadToEnd();
-            ns.Close();
-            sr.Close();
+            using (Stream ns = GetConnection("/GetPlayBack.cgi?Time=" + date))
+            using (StreamReader sr = new StreamReader(ns))
+            {
+                str = sr.ReadToEnd();
+            }
 
             return str;
         }
@@ -210,11 +213,11 @@ namespace SelbeTro
         {
             string str = "";
 
-            Stream ns = GetConnection("/GetMsg.cgi?Show=" + date);
-            StreamReader sr = new StreamReader(ns);
-            str = sr.ReadToEnd();
-            ns.Close();
-            sr.Close();
+            using (Stream ns = GetConnection("/GetMsg.cgi?Show=" + date))
+            using (StreamReader sr = new StreamReader(ns))
+            {
+                str = sr.ReadToEnd();
+            }
 
             return str;
         }
@@ -225,11 +228,12 @@ namespace SelbeTro
             foreach (int i in files)
                 dellist += "_" + i;
 
-            Stream ns = GetConnection("/SetPlayBack.cgi?Dels=" + date + dellist + "_");
-            StreamReader sr = new StreamReader(ns);
-            string str = sr.ReadToEnd();
-            ns.Close();
-            sr.Close();
+            string str = "";
+            using (Stream ns = GetConnection("/SetPlayBack.cgi?Dels=" + date + dellist + "_"))
+            using (StreamReader sr = new StreamReader(ns))
+            {
+                str = sr.ReadToEnd();
+            }
 
             return true;
         }
@@ -256,12 +260,11 @@ namespace SelbeTro
         private static string GetMACFromCGI()
         {
             string str = "";
-            Stream ns = GetConnection("/GetMAC.cgi");
-
-            StreamReader sr = new StreamReader(ns);
-            str = sr.ReadToEnd();
-            ns.Close();
-            sr.Close();
+            using (Stream ns = GetConnection("/GetMAC.cgi"))
+            using (StreamReader sr = new StreamReader(ns))
+            {
+                str = sr.ReadToEnd();
+            }
 
             return str;
         }
