@@ -83,29 +83,29 @@ namespace BeltaRen
             XmlNodeList cameralist = doc.SelectNodes("/CameraInformation/Camera");
             foreach (XmlNode cameranode in cameralist)
             {
-                CamAddressInfo _temp = new CamAddressInfo();
+                CamAddressInfo camera = new CamAddressInfo();
                 foreach (XmlAttribute attrb in cameranode.Attributes)
                 {
                     switch (attrb.Name)
                     {
                         case "address":
-                            _temp.Address = attrb.InnerText;
+                            camera.Address = attrb.InnerText;
                             break;
                         case "username":
-                            _temp.Username = attrb.InnerText;
+                            camera.Username = attrb.InnerText;
                             break;
                         case "password":
-                            _temp.Password = attrb.InnerText;
+                            camera.Password = attrb.InnerText;
                             break;
                         case "target":
-                            _temp.TargetDirectory = attrb.InnerText;
+                            camera.TargetDirectory = attrb.InnerText;
                             break;
                         case "interval":
                             Interval = Convert.ToDouble(attrb.InnerText);
                             break;
                     }
                 }
-                Instance._camList.Add(_temp);
+                Instance._camList.Add(camera);
             }
         }
 

@@ -214,9 +214,9 @@ namespace BeltaRen
             {
                 cam = rdr.ReadToEnd();
             }
-            int tmp = cam.IndexOf('=')+ 1;
+            int begin = cam.IndexOf('=')+ 1;
             int end = cam.LastIndexOf('<');
-            cam = cam.Substring(tmp, end - tmp);
+            cam = cam.Substring(begin, end - begin);
             return cam;
         }
 
@@ -249,7 +249,7 @@ namespace BeltaRen
 
         private string[] GetFileList(int index, string[] dates)
         {
-            List<string> _urls = new List<string>();
+            List<string> urls = new List<string>();
             NetworkCredential cred = new NetworkCredential(Configuration.CamList[index].Username, Configuration.CamList[index].Password);
             foreach (string d in dates)
             {
@@ -272,11 +272,11 @@ namespace BeltaRen
                 }
                 foreach (Match m in _reg.Matches(files))
                 {
-                    _urls.Add("http://"+Configuration.CamList[index].Address+"/"+m.Groups[2].Value);
+                    urls.Add("http://"+Configuration.CamList[index].Address+"/"+m.Groups[2].Value);
                 }
             }
 
-            return _urls.ToArray();
+            return urls.ToArray();
         }
 
         /// <summary>
