@@ -181,7 +181,7 @@ namespace SelbeTro
         {
             System.Text.RegularExpressions.Regex portregex = new System.Text.RegularExpressions.Regex(".*:[0-9]{1,5}$");
 
-            if (textBoxAddress2.Text == string.Empty || !portregex.IsMatch(textBoxAddress2.Text.ToString())) {
+            if (textBoxAddress2.Text == string.Empty || !portregex.IsMatch(textBoxAddress2.Text)) {
                 MessageBox.Show("Bitte Addresse mit Port eingeben!\n\nBsp.: 192.168.0.10:80 oder rekorder.example.com:10000\n\nStandardport ist 80", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }

@@ -241,11 +241,11 @@ namespace SelbeTro
         // Kamera MAC Adresse
         public static string GetMAC()
         {
-            Regex mau = new Regex(@"([0-9A-Fa-f]{2}):([0-9A-Fa-f]{2}):([0-9A-Fa-f]{2}):([0-9A-Fa-f]{2}):([0-9A-Fa-f]{2}):([0-9A-Fa-f]{2})");
+            Regex macRegex = new Regex(@"([0-9A-Fa-f]{2}):([0-9A-Fa-f]{2}):([0-9A-Fa-f]{2}):([0-9A-Fa-f]{2}):([0-9A-Fa-f]{2}):([0-9A-Fa-f]{2})");
             string str = GetMACFromCGI();
             string ret = "";
 
-            MatchCollection mc = mau.Matches(str);
+            MatchCollection mc = macRegex.Matches(str);
             if (mc.Count > 0)
             {
                 for (int f = 1; f < mc[0].Groups.Count; f++)

@@ -26,7 +26,7 @@ namespace SelbeTro
 
         private string LOGPATH = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),
             "LUPUS",
-            "DORVIVO-Service");
+            SERVICENAME);
 
         private ServiceController serviceController = null;
 
