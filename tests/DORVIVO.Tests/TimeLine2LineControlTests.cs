@@ -8,7 +8,7 @@ using Xunit;
 namespace DORVIVO.Tests
 {
     /// <summary>
-    /// Tests of the timeline under the file list (issue 4).
+    /// Tests of the timeline under the file list.
     /// </summary>
     public class TimeLine2LineControlTests
     {
